@@ -181,7 +181,7 @@ namespace PowerpointTemplateGenerator
             powerpoint.InitializeProgressReporter(worker.ReportProgress);
             // The wrapper gets the form's cancel event so it can react directly, since
             // CancellationPending is only inspected after RunReplacements returns.
-            powerpoint.InitializeCancelationEventHandler(ref CancelationEvent);
+            powerpoint.InitializeCancelationEventHandler(out CancelationEvent);
             powerpoint.RunReplacements(this.txtTemplateFile.Text, ri);
 
             // Cancellation is reported as such only if the flag was set by the time the
