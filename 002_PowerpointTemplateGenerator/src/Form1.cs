@@ -146,7 +146,7 @@ namespace PowerpointTemplateGenerator
             {
                 this.Progress("Generation with error: " + e.Error.Message,100);
             }
-            else
+            else if ((bool)e.Result)
             {
                 this.Progress("Generation Finished!",100);
             }
@@ -182,10 +182,11 @@ namespace PowerpointTemplateGenerator
             // The wrapper gets the form's cancel event so it can react directly, since
             // CancellationPending is only inspected after RunReplacements returns.
             powerpoint.InitializeCancelationEventHandler(out CancelationEvent);
-            powerpoint.RunReplacements(this.txtTemplateFile.Text, ri);
+            e.Result = powerpoint.RunReplacements(this.txtTemplateFile.Text, ri);
 
             // Cancellation is reported as such only if the flag was set by the time the
-            // replacements returned; otherwise the run counts as finished.
+            // replacements returned; otherwise the result tells a finished run from one whose
+            // error the service has already reported.
             if (worker.CancellationPending)
             {
                 e.Cancel = true;
