@@ -98,69 +98,60 @@ namespace Microsoft.Office.Interop.PowerPoint
             part.OpenXmlPackage.Save();
             File.WriteAllBytes(shownPath, package.ToArray());
         }
-
-        internal List<Shape> ShapesOf(P.CommonSlideData data)
-        {
-            return data.ShapeTree.ChildElements
-                .Where(e => !(e is P.NonVisualGroupShapeProperties || e is P.GroupShapeProperties || e is P.ExtensionListWithModification))
-                .Select(e => new Shape(this, e)).ToList();
-        }
     }
 
-    public class Slide
+    /// <summary>
+    /// A slide, layout or master: the shapes of its part's tree, in order.
+    /// </summary>
+    public abstract class SlideBase
     {
-        private readonly Presentation presentation;
-        private readonly SlidePart part;
+        internal readonly Presentation presentation;
+        internal readonly OpenXmlPart part;
 
-        internal Slide(Presentation presentation, SlidePart part)
+        internal SlideBase(Presentation presentation, OpenXmlPart part)
         {
             this.presentation = presentation;
             this.part = part;
         }
 
-        public List<Shape> Shapes { get { return presentation.ShapesOf(part.Slide.CommonSlideData); } }
+        public List<Shape> Shapes
+        {
+            get
+            {
+                return part.RootElement.GetFirstChild<P.CommonSlideData>().ShapeTree.ChildElements
+                    .Where(e => !(e is P.NonVisualGroupShapeProperties || e is P.GroupShapeProperties || e is P.ExtensionListWithModification))
+                    .Select(e => new Shape(presentation, e)).ToList();
+            }
+        }
+    }
+
+    public class Slide : SlideBase
+    {
+        internal Slide(Presentation presentation, SlidePart part) : base(presentation, part) { }
 
         /// <summary>
         /// The master of the slide's own layout.
         /// </summary>
-        public Master Master { get { return new Master(presentation, part.SlideLayoutPart.SlideMasterPart); } }
+        public Master Master { get { return new Master(presentation, ((SlidePart)part).SlideLayoutPart.SlideMasterPart); } }
     }
 
-    public class Master
+    public class Master : SlideBase
     {
-        private readonly Presentation presentation;
-        private readonly SlideMasterPart part;
-
-        internal Master(Presentation presentation, SlideMasterPart part)
-        {
-            this.presentation = presentation;
-            this.part = part;
-        }
-
-        public List<Shape> Shapes { get { return presentation.ShapesOf(part.SlideMaster.CommonSlideData); } }
+        internal Master(Presentation presentation, SlideMasterPart part) : base(presentation, part) { }
 
         public List<CustomLayout> CustomLayouts
         {
             get
             {
-                return part.SlideMaster.SlideLayoutIdList.Elements<P.SlideLayoutId>()
+                return ((SlideMasterPart)part).SlideMaster.SlideLayoutIdList.Elements<P.SlideLayoutId>()
                     .Select(id => new CustomLayout(presentation, (SlideLayoutPart)part.GetPartById(id.RelationshipId))).ToList();
             }
         }
     }
 
-    public class CustomLayout
+    public class CustomLayout : SlideBase
     {
-        private readonly Presentation presentation;
-        private readonly SlideLayoutPart part;
-
-        internal CustomLayout(Presentation presentation, SlideLayoutPart part)
-        {
-            this.presentation = presentation;
-            this.part = part;
-        }
-
-        public List<Shape> Shapes { get { return presentation.ShapesOf(part.SlideLayout.CommonSlideData); } }
+        internal CustomLayout(Presentation presentation, SlideLayoutPart part) : base(presentation, part) { }
     }
 
     public class Shape
