@@ -219,8 +219,6 @@ namespace Microsoft.Office.Interop.PowerPoint
             }
             set
             {
-                if (shape.TextBody == null)
-                    shape.TextBody = new P.TextBody(new A.BodyProperties(), new A.ListStyle());
                 List<A.Paragraph> old = shape.TextBody.Elements<A.Paragraph>().ToList();
                 A.ParagraphProperties paragraphFormat = old.Select(p => p.ParagraphProperties).FirstOrDefault();
                 A.RunProperties runFormat = shape.TextBody.Descendants<A.Run>().Select(r => r.RunProperties).FirstOrDefault();
