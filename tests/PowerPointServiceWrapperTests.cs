@@ -37,6 +37,9 @@ namespace PowerpointTemplateGenerator.Tests
             return list;
         }
 
+        /// <summary>
+        /// The template's slide starts with a line, a shape without a text frame.
+        /// </summary>
         [Fact]
         public void MarkersAreReplacedInMasterLayoutAndSlideInListOrder()
         {

@@ -220,9 +220,9 @@ namespace PowerPointService
                     // running but each loop breaks immediately.
                     if (this.IsCancelationCalled()) break;
 
-                    // Shapes without a text frame (pictures, for example) may throw here and abort
-                    // the whole run through the outer catch.
-                    if (shape.TextFrame.HasText == MsoTriState.msoTrue
+                    // Shapes without a text frame (pictures, for example) are passed over.
+                    if (shape.HasTextFrame == MsoTriState.msoTrue
+                        && shape.TextFrame.HasText == MsoTriState.msoTrue
                         && shape.TextFrame.TextRange.Text.Contains(replaceInfo.TextToReplace))
                     {
                         shapeText = shape.TextFrame.TextRange.Text;

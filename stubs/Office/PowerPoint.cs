@@ -166,8 +166,12 @@ namespace Microsoft.Office.Interop.PowerPoint
         }
 
         /// <summary>
-        /// Only a plain shape has a text frame; a picture, table, connector or group throws, as in
-        /// the host.
+        /// Only a plain shape has a text frame; a picture, table, connector or group has none.
+        /// </summary>
+        public MsoTriState HasTextFrame { get { return element is P.Shape ? MsoTriState.msoTrue : MsoTriState.msoFalse; } }
+
+        /// <summary>
+        /// Throws, as in the host, for a shape without a text frame.
         /// </summary>
         public TextFrame TextFrame
         {
