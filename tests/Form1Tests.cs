@@ -93,6 +93,9 @@ namespace PowerpointTemplateGenerator.Tests
             {
                 Field<ReplaceTextControl>(form, "rtcName").TextReplaceWithThat = "Jane Doe";
                 Field<ReplaceTextControl>(form, "rtcDepartment").TextReplaceWithThat = "Sales";
+                // An edit made after the click, while the run goes on, doesn't reach that run.
+                Field<Button>(form, "btnCreatePresentation").Click += (sender, e) =>
+                    Field<ReplaceTextControl>(form, "rtcDepartment").TextReplaceWithThat = "Edited";
                 Assert.Equal("Generation Finished!", Create(form, PowerPointServiceWrapperTests.Template));
                 Assert.Equal(100, Field<ToolStripProgressBar>(form, "toolStripProgressBar1").Value);
             }

@@ -70,7 +70,7 @@ namespace PowerpointTemplateGenerator
         {
             List<ReplaceInfo> ret = new List<ReplaceInfo>();
 
-            // This runs from DoWork on the worker thread and reads control properties there.
+            // Reads control properties, so it runs on the UI thread before the worker starts.
             foreach (Control control in this.Controls)
             {
                 if (control is ReplaceTextControl)
@@ -173,16 +173,17 @@ namespace PowerpointTemplateGenerator
         {
             // Get the BackgroundWorker that raised this event.
             BackgroundWorker worker = sender as BackgroundWorker;
-            // The replacement list is built once before the run starts, so edits made while it
-            // runs do not affect it.
-            List<ReplaceInfo> ri = FillReplaceInfoList();
+            // The template path and the replacement list were read from the controls before the
+            // run started, so edits made while it runs do not affect it.
+            var arguments = (Tuple<string, List<ReplaceInfo>>)e.Argument;
+            List<ReplaceInfo> ri = arguments.Item2;
             
             IPowerPointServiceWrapper powerpoint = new PowerPointServiceWrapper();
             powerpoint.InitializeProgressReporter(worker.ReportProgress);
             // The wrapper gets the form's cancel event so it can react directly, since
             // CancellationPending is only inspected after RunReplacements returns.
             powerpoint.InitializeCancelationEventHandler(out CancelationEvent);
-            e.Result = powerpoint.RunReplacements(this.txtTemplateFile.Text, ri);
+            e.Result = powerpoint.RunReplacements(arguments.Item1, ri);
 
             // Cancellation is reported as such only if the flag was set by the time the
             // replacements returned; otherwise the result tells a finished run from one whose
@@ -245,7 +246,7 @@ namespace PowerpointTemplateGenerator
                 // generation fails.
                 this.SaveProperties();
 
-                this.backgroundWorker.RunWorkerAsync();
+                this.backgroundWorker.RunWorkerAsync(Tuple.Create(this.txtTemplateFile.Text, FillReplaceInfoList()));
                 
                 
             }
