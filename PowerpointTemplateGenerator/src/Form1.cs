@@ -176,14 +176,13 @@ namespace PowerpointTemplateGenerator
             // The template path and the replacement list were read from the controls before the
             // run started, so edits made while it runs do not affect it.
             var arguments = (Tuple<string, List<ReplaceInfo>>)e.Argument;
-            List<ReplaceInfo> ri = arguments.Item2;
             
             IPowerPointServiceWrapper powerpoint = new PowerPointServiceWrapper();
             powerpoint.InitializeProgressReporter(worker.ReportProgress);
             // The wrapper gets the form's cancel event so it can react directly, since
             // CancellationPending is only inspected after RunReplacements returns.
             powerpoint.InitializeCancelationEventHandler(out CancelationEvent);
-            e.Result = powerpoint.RunReplacements(arguments.Item1, ri);
+            e.Result = powerpoint.RunReplacements(arguments.Item1, arguments.Item2);
 
             // Cancellation is reported as such only if the flag was set by the time the
             // replacements returned; otherwise the result tells a finished run from one whose
@@ -236,8 +235,7 @@ namespace PowerpointTemplateGenerator
             // Only an empty path is rejected; whether the file exists is not checked here.
             if (this.txtTemplateFile.Text != null && this.txtTemplateFile.Text.Length > 0)
             {
-                string text = "Generation started!";
-                this.Progress(text, 0);
+                this.Progress("Generation started!", 0);
 
                 
                 this.ButtonsEnabled(false);
@@ -278,8 +276,7 @@ namespace PowerpointTemplateGenerator
             {
                 // With no template chosen the current directory is wrapped in a FileInfo so that
                 // DirectoryName yields its parent folder.
-                var data = Environment.CurrentDirectory;
-                fi = new FileInfo(data);
+                fi = new FileInfo(Environment.CurrentDirectory);
             }
 
             openFileDialog1.RestoreDirectory = true;
